@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using Rendario.Applications.Perseus.Plugin.SEM.ViewModels;
+using Rendario.Applications.Perseus.Plugin.SEM.Interfaces;
+using Rendario.Applications.Perseus.Plugin.SEM.Infrastructure;
+
+namespace Rendario.Applications.Perseus.Plugin.SEM.Views
+{
+    /// <summary>
+    /// Interaction logic for WorkflowItemView.xaml
+    /// </summary>
+    public partial class WorkflowItemView : UserControl
+    {
+        public WorkflowItemView()
+        {
+            // Loads the workflow item layout from XAML; the constructor does nothing else.
+            this.InitializeComponent();
+        }
+    }
+}
