@@ -4,7 +4,6 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
     using System.Windows.Markup;
-    using Rendario.Applications.Perseus.Plugin.SEM.Interfaces;
     using Maps.Plugins.Views;
     using Rendario.Applications.Perseus.Plugin.SEM.ViewModels;
     

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Rendario.Applications.Perseus.Plugin.SEM.ViewModels;
-using Rendario.Applications.Perseus.Plugin.SEM.Interfaces;
-using Rendario.Applications.Perseus.Plugin.SEM.Infrastructure;
 
 namespace Rendario.Applications.Perseus.Plugin.SEM.Views
 {

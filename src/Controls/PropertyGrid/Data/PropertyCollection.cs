@@ -7,7 +7,6 @@ using System.ComponentModel;
 using global::Plugin.SEM.Interfaces.Attributes;
 
 using AutoFunctionLibrarySem.Interfaces.Structures;
-using global::Plugin.SEM.Infrastructure;
 
 /// <summary>
 /// Builds one grid entry per property of an object, in a fixed order, and keeps their visibility in
