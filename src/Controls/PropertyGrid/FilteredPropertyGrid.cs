@@ -47,14 +47,15 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid
 
         /// <summary>
         /// Filter and PropertySettings are created here because the change callbacks below write
-        /// into them and call Refresh.
+        /// into them and call Refresh. PropertySettings starts from the dependency properties'
+        /// values, since their callbacks run only on a change.
         /// </summary>
         public FilteredPropertyGrid()
         {
             PreviewMouseDown += new MouseButtonEventHandler(PropertyGrid_PreviewMouseDown);
             PreviewKeyDown += PropertyGrid_PreviewKeyDown;
             this.Filter = new PropertyFilter();
-            this.PropertySettings = new PropertySettings();
+            this.PropertySettings = new PropertySettings { Categorized = this.Categorized, Sort = this.Sort, AutomaticlyExpandObjects = this.AutomaticlyExpandObjects };
         }
 
         /// <summary>
@@ -432,11 +433,11 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid
             set
             {
                 // Only an assignment through this CLR property also resets HiddenProperties to
-                // null. Bindings and SetValue skip this wrapper.
+                // an empty list. Bindings and SetValue skip this wrapper.
                 if (value != this.HiddenCategories)
                 {
                     SetValue(HiddenCategoriesProperty, value);
-                    this.HiddenProperties = null;
+                    this.HiddenProperties = new List<string>();
                 }
             }
         }

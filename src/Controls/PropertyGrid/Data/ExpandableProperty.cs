@@ -21,9 +21,9 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid.D
         public ExpandableProperty(object instance, PropertyDescriptor property, PropertySettings settings, PropertyFilter filter, bool isExpanded, bool flatChildren, Action<List<string>> visibilityCallback, string rootName)
             : base(instance, property, filter.GetLimitsObjectsForProperty(property.Name), visibilityCallback, rootName)
         {
-            this.settings = settings;
             // Nested lists are always built ungrouped, whatever the grid's Categorized setting is.
-            this.settings.Categorized = false;
+            // They get their own settings, so the parent's and the grid's are left as they are.
+            this.settings = new PropertySettings { Sort = settings.Sort, AutomaticlyExpandObjects = settings.AutomaticlyExpandObjects };
             this.filter = filter;
             this.flatChildren = flatChildren;
             this.rootName = rootName;

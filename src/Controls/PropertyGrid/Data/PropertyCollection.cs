@@ -109,11 +109,11 @@ public class PropertyCollection : CompositeItem {
                 return;
             }
 
-            // Properties that are not browsable, or are in a hidden category, add nothing.
-            if (descriptor.IsBrowsable && !filter.HiddenCategories.Contains(descriptor.Category)) {
-                // The category is already known not to be hidden here. So a property passes only
-                // when its name is not in HiddenProperties.
-                if ((filter.HiddenCategories.Contains(descriptor.Category) && filter.BrowsableProperties.Contains(descriptor.Name)) || (!filter.HiddenProperties.Contains(descriptor.Name))) {
+            // Properties that are not browsable add nothing.
+            if (descriptor.IsBrowsable) {
+                // In a hidden category a property passes only when BrowsableProperties names it;
+                // elsewhere it passes unless HiddenProperties names it.
+                if ((filter.HiddenCategories.Contains(descriptor.Category) && filter.BrowsableProperties.Contains(descriptor.Name)) || (!filter.HiddenCategories.Contains(descriptor.Category) && !filter.HiddenProperties.Contains(descriptor.Name))) {
                     var property = new Property(instanceObject, descriptor, filter.GetLimitsObjectsForProperty(descriptor.Name), SetPropertiesVisibility, displayName);
                     var type = descriptor.PropertyType;
 
