@@ -5,7 +5,6 @@ using Rendario.Applications.Perseus.Plugin.SEM.ViewModels;
 using Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid;
 using Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid.Data;
 using Rendario.Applications.SAL;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using Xunit;

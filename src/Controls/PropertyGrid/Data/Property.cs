@@ -67,7 +67,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid.D
                 }
 
                 if (this.propertyLimits != null && !(value is Enum) && value is IConvertible number &&
-                    number.GetTypeCode() >= TypeCode.SByte && number.GetTypeCode() <= TypeCode.Decimal)
+                    number.GetTypeCode() is >= TypeCode.SByte and <= TypeCode.Decimal)
                 {
                     double clamped = Math.Clamp(Convert.ToDouble(number), this.propertyLimits.Minimum, this.propertyLimits.Maximum);
                     value = Convert.ChangeType(clamped, value.GetType());
