@@ -15,9 +15,9 @@ public class DoubleArrayTypeConverter : IValueConverter {
             return string.Empty;
         }
         if (value.GetType() == typeof(double[])) {
-            // ToString uses the current thread culture, not the culture argument. For example,
-            // {1.5, 2} gives "1.5, 2".
-            IEnumerable<string> stringOutput = ((double[])value).Select((x) => x.ToString());
+            // The invariant culture keeps the decimal point apart from the comma that separates
+            // the values, whatever the user's culture. For example, {1.5, 2} gives "1.5, 2".
+            IEnumerable<string> stringOutput = ((double[])value).Select((x) => x.ToString(CultureInfo.InvariantCulture));
 
             return string.Join(", ", stringOutput);
         } else if (value.GetType() == typeof(object[])) {
@@ -39,12 +39,13 @@ public class DoubleArrayTypeConverter : IValueConverter {
         if (value is String) {
             bool convert = true;
             // Empty segments are dropped: " 1, ,2 " gives {1, 2}. The text is split before
-            // parsing, so "1,5" always gives {1, 5}.
+            // parsing, so "1,5" always gives {1, 5}. Each number is read in the invariant culture,
+            // as Convert writes it.
             string[] splittedString = ((string)value).Trim().Split(',').Where((x) => x.Trim() != string.Empty).ToArray();
             var number = new List<double>();
             foreach (var str in splittedString) {
                 if (str.Trim() != string.Empty)
-                    if (double.TryParse(str.Trim(), out var val)) {
+                    if (double.TryParse(str.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out var val)) {
                         number.Add(val);
                     } else {
                         convert = false;
