@@ -224,8 +224,13 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
                 availableSize.Height = 0.0;
             }
 
-            // Returns the available size as-is, so under infinite constraints the desired size is
-            // infinite.
+            // Returns the available size, but an infinite side (in a StackPanel or ScrollViewer)
+            // takes what the labels need: their widest plus the tick marks, their stacked heights
+            // plus the top slice band.
+            if (double.IsInfinity(availableSize.Width))
+                availableSize.Width = maxLabelWidth + TICK_SIZE;
+            if (double.IsInfinity(availableSize.Height))
+                availableSize.Height = PRIMARY_SLICE_DRAWING_HEIGHT + Children.Cast<UIElement>().Sum(c => c.DesiredSize.Height);
             return availableSize;
         }
 
@@ -240,7 +245,8 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
             var min = 0.0;
             var max = ticks.Max() - min;
 
-            var scale = bottom / max;
+            // With all values 0 the only tick is 0, which maps to the top.
+            var scale = max > 0 ? bottom / max : 0;
 
             // Children are rebuilt in measure. If the tick list changed since then, arranging is
             // skipped until the next measure.
@@ -264,8 +270,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
 
         protected override void OnRender(DrawingContext drawingContext)
         {
-            // Nothing is drawn unless both value sets are present. PrimaryStrokeBrush is then used
-            // without a null check.
+            // Nothing is drawn unless both value sets are present.
             if (PrimaryValues == null || SecondaryValues == null)
                 return;
 
@@ -274,10 +279,11 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
             DrawTicks(drawingContext);
 
 
-            // A half-transparent copy of the stroke brush fills the top reference slice; cloning
-            // leaves the shared brush unchanged.
-            var strokeBrush = PrimaryStrokeBrush.Clone();
-            strokeBrush.Opacity = 0.5;
+            // A half-transparent copy of the stroke brush, if one is set, fills the top reference
+            // slice; cloning leaves the shared brush unchanged.
+            var strokeBrush = PrimaryStrokeBrush?.Clone();
+            if (strokeBrush != null)
+                strokeBrush.Opacity = 0.5;
 
             var presentationSource = PresentationSource.FromVisual(this);
             var compositionTarget = presentationSource.CompositionTarget;
@@ -293,7 +299,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
 
             // Slices begin right of the labels and the tick marks.
             var left = maxLabelWidth + TICK_SIZE;
-            var width = ActualWidth - maxLabelWidth;
+            var width = ActualWidth - left;
 
             if (ticks.Any())
             {
@@ -353,7 +359,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
             var max = ticks.Max();
             var range = max - min;
 
-            var scale = bottom / range;
+            var scale = range > 0 ? bottom / range : 0;
 
             var pen = new Pen(PrimaryStrokeBrush, stk);
             var thichness = pen.Thickness / 2;
