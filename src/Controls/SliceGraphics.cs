@@ -203,13 +203,13 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
 
             foreach (var tick in ticks)
             {
-                var picoAttenuationTickLabel = new Control
+                var tickLabel = new Control
                 {
                     Template = LabelTemplate,
                     DataContext = tick
                 };
 
-                Children.Add(picoAttenuationTickLabel);
+                Children.Add(tickLabel);
             }
 
             foreach (UIElement child in Children)
@@ -289,10 +289,9 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
             var compositionTarget = presentationSource.CompositionTarget;
             var transformToDevice = compositionTarget.TransformToDevice;
 
-            var x11 = transformToDevice.M11;
             // One device pixel expressed in WPF units, so the strokes stay 1 device pixel wide at
             // any DPI scale.
-            var wpfUnit = 1.0 / x11;
+            var wpfUnit = 1.0 / transformToDevice.M11;
 
             var primaryPen = new Pen(PrimaryStrokeBrush, PRIMARY_STROKE_THICKNESS * wpfUnit);
             var secondaryPen = new Pen(SecondaryStrokeBrush, SECONDARY_STROKE_THICKNESS * wpfUnit);
@@ -308,14 +307,14 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
                     new Rect(new Point(left, 0), new Size(width, PRIMARY_SLICE_DRAWING_HEIGHT)),
                     strokeBrush, primaryPen);
             }
-            var components = from v in PrimaryValues select new KeyValuePair<bool, double>(true, v);
-            var rockComponents = from v in SecondaryValues select new KeyValuePair<bool, double>(false, v);
+            var primaryComponents = from v in PrimaryValues select new KeyValuePair<bool, double>(true, v);
+            var secondaryComponents = from v in SecondaryValues select new KeyValuePair<bool, double>(false, v);
             // ReSharper disable once PossibleMultipleEnumeration
-            var r = components.Concat(rockComponents).OrderBy(i => -i.Value).ToArray();
+            var slices = primaryComponents.Concat(secondaryComponents).OrderBy(i => -i.Value).ToArray();
             var maxSliceValue = 0.0;
             if (ticks.Any())
                 maxSliceValue = ticks.Max();
-            foreach (var i in r)
+            foreach (var i in slices)
             {
                 // Uses the same mapping as the ticks, but offset by a full slice height instead of
                 // centred. If maxSliceValue is 0, y is NaN or infinite and the entry is skipped.
@@ -331,7 +330,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
                 }
                 else
                 {
-                    // if it is a rock reduce size reduce height as well
+                    // if it is a secondary slice reduce size reduce height as well
                     y += 2;
                     // Secondary slices are narrower, at 60% width, and centred: the offset is
                     // width*0.2 on each side.
@@ -352,8 +351,6 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
             if (ticks.Count == 0)
                 return;
 
-            var stk = 1.0;
-
             var bottom = ActualHeight - PRIMARY_SLICE_DRAWING_HEIGHT;
             var min = 0.0;
             var max = ticks.Max();
@@ -361,13 +358,13 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
 
             var scale = range > 0 ? bottom / range : 0;
 
-            var pen = new Pen(PrimaryStrokeBrush, stk);
-            var thichness = pen.Thickness / 2;
+            var pen = new Pen(PrimaryStrokeBrush, PRIMARY_STROKE_THICKNESS);
+            var halfThickness = pen.Thickness / 2;
 
             var guideLines = new GuidelineSet();
             // Guidelines offset by half the pen width snap the 1-unit line onto whole pixels, so
             // it renders crisply instead of blurred across two pixels.
-            guideLines.GuidelinesX.Add(maxLabelWidth + TICK_SIZE + thichness);
+            guideLines.GuidelinesX.Add(maxLabelWidth + TICK_SIZE + halfThickness);
             drawingContext.PushGuidelineSet(guideLines);
             // The axis runs from TICK_SIZE above the first tick to TICK_SIZE below the last.
             drawingContext.DrawLine(
@@ -386,7 +383,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
                 var y = PRIMARY_SLICE_DRAWING_HEIGHT + (tick - min) * scale;
 
                 guideLines = new GuidelineSet();
-                guideLines.GuidelinesY.Add(y + thichness);
+                guideLines.GuidelinesY.Add(y + halfThickness);
                 drawingContext.PushGuidelineSet(guideLines);
                 drawingContext.DrawLine(pen, new Point(maxLabelWidth, y),
                     new Point(maxLabelWidth + TICK_SIZE, y));
@@ -399,28 +396,28 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls
         {
             // The slant offset is twice the height. For example, a 10-high slice is shifted by 20
             // between its top and bottom edges, forming a parallelogram.
-            var drawnRatio = rectangle.Height * 2;
+            var slantOffset = rectangle.Height * 2;
             var segments = new PathSegment[]
             {
                 new PolyLineSegment(new[]
                 {
                     new Point(rectangle.Right, rectangle.Top),
-                    new Point(rectangle.Right - drawnRatio, rectangle.Bottom),
+                    new Point(rectangle.Right - slantOffset, rectangle.Bottom),
                     new Point(rectangle.Left, rectangle.Bottom)
                 }, true)
             };
-            // The parallelogram's top edge starts drawnRatio in from the left, and its bottom edge
-            // ends drawnRatio short of the right.
-            var figure1 = new PathFigure(new Point(drawnRatio + rectangle.Left, rectangle.Top),
+            // The parallelogram's top edge starts slantOffset in from the left, and its bottom edge
+            // ends slantOffset short of the right.
+            var figure = new PathFigure(new Point(slantOffset + rectangle.Left, rectangle.Top),
                 segments, true);
-            var geometry = new PathGeometry(new[] {figure1});
+            var geometry = new PathGeometry(new[] {figure});
 
-            var thichness = pen.Thickness / 2;
+            var halfThickness = pen.Thickness / 2;
             var guideLines = new GuidelineSet();
-            guideLines.GuidelinesX.Add(rectangle.Left + thichness);
-            guideLines.GuidelinesX.Add(rectangle.Right + thichness);
-            guideLines.GuidelinesY.Add(rectangle.Top + thichness);
-            guideLines.GuidelinesY.Add(rectangle.Bottom + thichness);
+            guideLines.GuidelinesX.Add(rectangle.Left + halfThickness);
+            guideLines.GuidelinesX.Add(rectangle.Right + halfThickness);
+            guideLines.GuidelinesY.Add(rectangle.Top + halfThickness);
+            guideLines.GuidelinesY.Add(rectangle.Bottom + halfThickness);
             drawingContext.PushGuidelineSet(guideLines);
             drawingContext.DrawGeometry(brush, pen, geometry);
             drawingContext.Pop();
