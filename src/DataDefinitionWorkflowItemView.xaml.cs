@@ -19,14 +19,14 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views
         /// </summary>
         private void ComboBox_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            ComboBox comboxBox = (ComboBox)sender;
+            ComboBox comboBox = (ComboBox)sender;
             if (e.Key == Key.Enter || e.Key == Key.Return)
             {
-                UpdateBinding(comboxBox);
+                UpdateBinding(comboBox);
             }
             else if (e.Key == Key.Escape)
             {
-                UpdateBinding(comboxBox);
+                UpdateBinding(comboBox);
             }
         }
 

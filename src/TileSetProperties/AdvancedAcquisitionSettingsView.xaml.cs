@@ -28,14 +28,14 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.TileSetProperties
             {
                 // Enter and Return are the same key value in WPF, so either test matches the same
                 // key press; both are kept so the intent reads plainly.
-                var bindinExpression = ((TextBox)sender).GetBindingExpression(TextBox.TextProperty);
+                var bindingExpression = ((TextBox)sender).GetBindingExpression(TextBox.TextProperty);
                 // A text box with no binding on Text has nothing to push, so the null check avoids
                 // calling UpdateSource on nothing.
-                if (bindinExpression != null)
+                if (bindingExpression != null)
                 {
                     // Pushes the typed text to the source at once, so the value takes effect on
                     // Enter without waiting for focus to leave the box.
-                    bindinExpression.UpdateSource();
+                    bindingExpression.UpdateSource();
                 }
             }
         }
