@@ -37,12 +37,12 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Converters
             }
             else if (value is IEnumerable<ScanResolution>)
             {
-                List<String> paths = new List<string>();
-                foreach (ScanResolution beam in value as IEnumerable<ScanResolution>)
+                List<String> formattedResolutions = new List<string>();
+                foreach (ScanResolution resolution in value as IEnumerable<ScanResolution>)
                 {
-                    paths.Add(ScanResolutionConverter.FormatResolution(beam));
+                    formattedResolutions.Add(ScanResolutionConverter.FormatResolution(resolution));
                 }
-                return paths;
+                return formattedResolutions;
             }
             // Null and any other type give an empty string, not null.
             return string.Empty;

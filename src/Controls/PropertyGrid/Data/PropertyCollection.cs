@@ -104,8 +104,8 @@ public class PropertyCollection : CompositeItem {
                 ImageResolutionBitnessProperty bitnessProperty = new(instanceObject, descriptor, filter.GetLimitsObjectsForProperty(descriptor.Name), SetPropertiesVisibility, displayName);
                 propertyCollection.Add(bitnessProperty);
 
-                ImageScanResolutionProperty scanRotationProperty = new(instanceObject, descriptor, filter.GetLimitsObjectsForProperty(descriptor.Name), SetPropertiesVisibility, displayName);
-                propertyCollection.Add(scanRotationProperty);
+                ImageScanResolutionProperty scanResolutionProperty = new(instanceObject, descriptor, filter.GetLimitsObjectsForProperty(descriptor.Name), SetPropertiesVisibility, displayName);
+                propertyCollection.Add(scanResolutionProperty);
                 return;
             }
 
