@@ -113,7 +113,7 @@ namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid
                 {
                     // When the clicked element has no Property context, the nearest ancestor Label
                     // is tried, which covers clicks on an element nested inside the label.
-                    DependencyObject parentLabel = GetLabelParentFromVisualTree((FrameworkElement)e.OriginalSource);
+                    DependencyObject parentLabel = GetLabelParentFromVisualTree(fe);
                     if (parentLabel is Label label)
                     {
                         if (label?.DataContext?.GetType() == typeof(Property))

@@ -4,7 +4,6 @@ using AutoFunctionLibrarySem.Interfaces.Structures;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid.Data;
 using ImageResolution = AutoFunctionLibrarySem.Infrastructure.Structures.ImageResolution;
 
 namespace Rendario.Applications.Perseus.Plugin.SEM.Views.Controls.PropertyGrid.Data
